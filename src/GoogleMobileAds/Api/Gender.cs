@@ -1,0 +1,13 @@
+#if UNITY_ANDROID
+
+namespace GoogleMobileAds.Api
+{
+    public enum Gender
+    {
+        Unknown = 0,
+        Male = 1,
+        Female = 2,
+    }
+}
+
+#endif
