@@ -88,10 +88,10 @@ static class Play
 
     public static int Count(string what) => Seen().Count(line => line == what);
 
-    /// <summary>The time of the first line showing this, or -1.</summary>
+    /// <summary>The time of the last line showing this, or -1.</summary>
     public static double When(string what)
     {
-        string line = Engine.Trace.FirstOrDefault(l => l.Substring(l.IndexOf(' ') + 1) == what);
+        string line = Engine.Trace.LastOrDefault(l => l.Substring(l.IndexOf(' ') + 1) == what);
         return line == null ? -1 : double.Parse(line.Substring(0, line.IndexOf(' ')), CultureInfo.InvariantCulture);
     }
 
