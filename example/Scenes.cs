@@ -145,7 +145,7 @@ public static class Scenes
             colliders.Add(bug);
             Obj("Target", 0f, 0f, Obj("Go_" + n, x, y));
         }
-        Obj("Target", 0f, 0f, Obj("Back", 8f, 0.5f));
+        Obj("Target", 0f, 0f, Obj("Back", jar.transform.position.x, jar.transform.position.y));
         Obj("Target", 0f, 0f, Obj("Back_complete", 11f, 3f));
         GameObject bird = Collide(Art(Obj("bird_fly_batsau", 11f, 5f)), false);
         bird.AddComponent<bird_vc>();
