@@ -514,7 +514,7 @@ public class Forest_controller : MonoBehaviour {
 						var ct_sp4 = GameObject.Find ("Catim").transform.FindChild("anim_ct").FindChild("ct_3").FindChild("eggplant_ht4").gameObject;
 						iTween.MoveTo(ct_sp4.gameObject,iTween.Hash("position",new Vector3(-2.6f,-1.9f,0f),"time",0.5f,"easeType",iTween.EaseType.easeInQuad));
 						// Runs after the 1 s drop has ended, then sets the lying angles.
-						Invoke ("c1",2.5f);
+						Invoke ("c1",1.5f);
 					}
 
 					if (obj.tag == "hoahong")

@@ -63,17 +63,18 @@ public class Music_Controller : MonoBehaviour
         }
     }
     /// <summary>
-    /// Keeps the RGB and targets the given alpha. Renderer.material gives this object its own
-    /// material copy.
+    /// Keeps the RGB and targets the given alpha, one step a call, so the fade called each frame
+    /// takes `time` seconds; a new alpha starts it over. Renderer.material gives this object its
+    /// own material copy.
     /// </summary>
     public void FadeOut(float alpha)
     {
         colorStart = GetComponent<Renderer>().material.color;
+        if (alpha != colorEnd.a) t = 0;
         colorEnd = new Color(colorStart.r, colorStart.g, colorStart.b, alpha);
-        t = 0;
-        while (t < time)
+        if (t < time)
         {
-            GetComponent<Renderer>().material.color = Color.Lerp(colorStart, colorEnd, t / time);
+            GetComponent<Renderer>().material.color = Color.Lerp(colorStart, colorEnd, Time.deltaTime / (time - t));
             t += Time.deltaTime;
         }
     }

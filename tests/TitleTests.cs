@@ -29,14 +29,16 @@ public class TitleTests
     }
 
     [Fact]
-    public void SoundButtonMutesAndDimsThenRestores()
+    public void SoundButtonMutesAndDimsOverFiveSecondsThenRestores()
     {
         Play.Start();
         Material look = Play.Find("btn_music").GetComponent<Renderer>().material;
         Play.Run("click btn_music", "wait 0.5");
         Assert.Equal(0f, AudioListener.volume);
+        Assert.InRange(look.color.a, 0.9f, 0.99f);
+        Play.Run("wait 4.6");
         Assert.Equal(0.5, look.color.a, 3);
-        Play.Run("click btn_music", "wait 0.5");
+        Play.Run("click btn_music", "wait 5.1");
         Assert.Equal(1f, AudioListener.volume);
         Assert.Equal(1.0, look.color.a, 3);
         Assert.Equal(new[] { "volume 0", "volume 1" }, Play.Seen().FindAll(line => line.StartsWith("volume")));
