@@ -9,7 +9,8 @@ using UnityEngine.UI;
 
 public static class Scenes
 {
-    static readonly string[] SelectItems =
+    /// <summary>The items of Select, left to right, in the order the hints ask for them.</summary>
+    public static readonly string[] SelectItems =
     {
         "car_turtle", "corf", "shovel", "jar", "gloves", "flower_seeds_1", "flower_seeds_2",
         "flower_seeds_3", "watermelon_seeds", "eggplant_seeds", "tomato_seeds", "fertilizer_2",

@@ -10,12 +10,6 @@ using Xunit;
 /// <summary>Plays the example from its start with the host's commands, and reads the trace.</summary>
 static class Play
 {
-    public static readonly string[] SelectOrder =
-    {
-        "car_turtle", "corf", "shovel", "jar", "gloves", "flower_seeds_1", "flower_seeds_2",
-        "flower_seeds_3", "watermelon_seeds", "eggplant_seeds", "tomato_seeds", "fertilizer_2",
-    };
-
     public static readonly string[] Produce =
     {
         "watermelon_ht1", "watermelon_ht2", "watermelon_ht3", "tomato_ht_1", "tomato_ht_2", "tomato_ht_3",
@@ -48,7 +42,7 @@ static class Play
     public static void ToForest()
     {
         ToSelect();
-        foreach (string item in SelectOrder) Run("drag " + item + " car_turtle_h", "wait 1.2");
+        foreach (string item in Scenes.SelectItems) Run("drag " + item + " car_turtle_h", "wait 1.2");
         Run("wait 1.5", "click btn_go", "wait 2.5");
     }
 

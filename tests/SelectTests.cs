@@ -10,16 +10,16 @@ public class SelectTests
         Assert.InRange(Play.When("show note_car_turtle") - Play.When("scene Select"), 0.99, 1.03);
         Material car = Play.Find("car_turtle_h").GetComponent<Renderer>().material;
         Assert.Equal(0f, car.color.a);
-        for (int i = 0; i < Play.SelectOrder.Length; i++)
+        for (int i = 0; i < Scenes.SelectItems.Length; i++)
         {
-            string item = Play.SelectOrder[i];
+            string item = Scenes.SelectItems[i];
             Play.Run("drag " + item + " car_turtle_h");
             Assert.True(Play.Saw("hide " + item), item);
             if (i > 0) Assert.True(Play.Saw("show " + (item == "fertilizer_2" ? "fertilizer_h" : item + "_h")), item);
             Assert.Equal(i + 1, Play.Count("sound Music_laydovat"));
             Play.Run("wait 1.2");
-            if (i + 1 < Play.SelectOrder.Length)
-                Assert.NotNull(Play.Find(i + 1 == 11 ? "note_fertilizer_1" : "note_" + Play.SelectOrder[i + 1]));
+            if (i + 1 < Scenes.SelectItems.Length)
+                Assert.NotNull(Play.Find(i + 1 == 11 ? "note_fertilizer_1" : "note_" + Scenes.SelectItems[i + 1]));
         }
         Play.Run("wait 1");
         Assert.Equal(1f, car.color.a);
