@@ -57,8 +57,7 @@ public class Forest_controller : MonoBehaviour {
 			NV_controller ("gloves_h1");
 			NV_controller ("gloves_h2");
 			note_controller_false ();
-			GameObject children_2 = GameObject.Find ("Music_laydovat");
-			children_2.GetComponent<AudioSource> ().Play ();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource> ().Play ();
 			// vl runs 1 s later and shows the shovel hint and enables the shovel collider.
 			Invoke ("vl",1.0f);		
 		}
@@ -68,8 +67,7 @@ public class Forest_controller : MonoBehaviour {
 			other.gameObject.SetActive(false);
 			NV_controller ("shovel_h");
 			note_controller_false ();
-			GameObject children_2 = GameObject.Find ("Music_laydovat");
-			children_2.GetComponent<AudioSource> ().Play ();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource> ().Play ();
 			// Starts the weeding timeline in ok; the fertilizer hint appears about 38 s later.
 			Invoke ("ok",1.0f);
 		}
@@ -84,8 +82,7 @@ public class Forest_controller : MonoBehaviour {
 			note_controller_false ();
 			Invoke ("chim",1.0f);
 			NV_controller_false ("gloves_h2");
-			GameObject children_2 = GameObject.Find ("Music_laydovat");
-			children_2.GetComponent<AudioSource> ().Play ();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource> ().Play ();
 		}
 
 		if (other.name == "corf")
@@ -93,8 +90,7 @@ public class Forest_controller : MonoBehaviour {
 			other.gameObject.SetActive(false);
 			NV_controller ("corf_h");
 			note_controller_false ();
-			GameObject children_2 = GameObject.Find ("Music_laydovat");
-			children_2.GetComponent<AudioSource> ().Play ();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource> ().Play ();
 			// Opens the harvest window; see time.
 			Invoke ("time",1.0f);
 		}
@@ -252,79 +248,64 @@ public class Forest_controller : MonoBehaviour {
 
 	void m1()
 	{
-		GameObject children_2 = GameObject.Find ("Music_xoico");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_xoico").GetComponent<AudioSource> ().Play ();
 	}
 	void m2()
 	{
-		GameObject children_2 = GameObject.Find ("Music_xoico");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_xoico").GetComponent<AudioSource> ().Play ();
 	}
 	void m3()
 	{
-		GameObject children_2 = GameObject.Find ("Music_xoico");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_xoico").GetComponent<AudioSource> ().Play ();
 	}
 
 	void n1()
 	{
-		GameObject children_2 = GameObject.Find ("Music_daoho");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_daoho").GetComponent<AudioSource> ().Play ();
 	}
 	void n2()
 	{
-		GameObject children_2 = GameObject.Find ("Music_daoho");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_daoho").GetComponent<AudioSource> ().Play ();
 	}
 	void n3()
 	{
-		GameObject children_2 = GameObject.Find ("Music_daoho");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_daoho").GetComponent<AudioSource> ().Play ();
 	}
 	void n4()
 	{
-		GameObject children_2 = GameObject.Find ("Music_daoho");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_daoho").GetComponent<AudioSource> ().Play ();
 	}
 	void n5()
 	{
-		GameObject children_2 = GameObject.Find ("Music_daoho");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_daoho").GetComponent<AudioSource> ().Play ();
 	}
 	void n6()
 	{
-		GameObject children_2 = GameObject.Find ("Music_daoho");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_daoho").GetComponent<AudioSource> ().Play ();
 	}
 	void n7()
 	{
-		GameObject children_2 = GameObject.Find ("Music_daoho");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_daoho").GetComponent<AudioSource> ().Play ();
 	}
 	void n8()
 	{
-		GameObject children_2 = GameObject.Find ("Music_daoho");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_daoho").GetComponent<AudioSource> ().Play ();
 	}
 	void n9()
 	{
-		GameObject children_2 = GameObject.Find ("Music_daoho");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_daoho").GetComponent<AudioSource> ().Play ();
 	}
 	void n10()
 	{
-		GameObject children_2 = GameObject.Find ("Music_daoho");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_daoho").GetComponent<AudioSource> ().Play ();
 	}
 	void n11()
 	{
-		GameObject children_2 = GameObject.Find ("Music_daoho");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_daoho").GetComponent<AudioSource> ().Play ();
 	}
 	void n12()
 	{
-		GameObject children_2 = GameObject.Find ("Music_daoho");
-		children_2.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_daoho").GetComponent<AudioSource> ().Play ();
 	}
 
 	void a1()
@@ -468,8 +449,7 @@ public class Forest_controller : MonoBehaviour {
 		// once. Pause keeps the music's playback position.
 		if (Giodo_controller.Tong == 21)
 		{
-			GameObject games = GameObject.FindGameObjectWithTag ("BGM");
-			games.GetComponent<AudioSource> ().Pause ();
+			GameObject.FindGameObjectWithTag ("BGM").GetComponent<AudioSource> ().Pause ();
 			Application.LoadLevel ("Harvest");
 
 		}
@@ -549,8 +529,7 @@ public class Forest_controller : MonoBehaviour {
 
 	void next()
 	{
-		GameObject games = GameObject.FindGameObjectWithTag ("BGM");
-		games.GetComponent<AudioSource> ().Pause ();
+		GameObject.FindGameObjectWithTag ("BGM").GetComponent<AudioSource> ().Pause ();
 		Application.LoadLevel ("Harvest");
 	}
 	void c1()

@@ -58,8 +58,7 @@ public class Giodo_controller : MonoBehaviour
 
             // Looked up by name on every catch; "Music_haiqua" must exist with an AudioSource.
             // Play restarts the clip if it is already playing.
-            GameObject a = GameObject.Find("Music_haiqua");
-            a.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "watermelon_ht2")
         {
@@ -68,8 +67,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("duahau_x2");
 
-            GameObject a1 = GameObject.Find("Music_haiqua");
-            a1.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "watermelon_ht3")
         {
@@ -78,8 +76,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("duahau_x3");
 
-            GameObject a2 = GameObject.Find("Music_haiqua");
-            a2.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         // Tomato names put an underscore before the digit, unlike watermelon_ht1.
         if (other.name == "tomato_ht_1")
@@ -89,8 +86,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("cachua_x1");
 
-            GameObject a3 = GameObject.Find("Music_haiqua");
-            a3.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "tomato_ht_2")
         {
@@ -99,8 +95,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("cachua_x2");
 
-            GameObject a4 = GameObject.Find("Music_haiqua");
-            a4.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "tomato_ht_3")
         {
@@ -109,8 +104,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("cachua_x3");
 
-            GameObject a5 = GameObject.Find("Music_haiqua");
-            a5.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "tomato_ht_4")
         {
@@ -119,8 +113,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("cachua_x4");
 
-            GameObject a6 = GameObject.Find("Music_haiqua");
-            a6.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "eggplant_ht1")
         {
@@ -129,8 +122,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("catim_x1");
 
-            GameObject a7 = GameObject.Find("Music_haiqua");
-            a7.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "eggplant_ht2")
         {
@@ -139,8 +131,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("catim_x2");
 
-            GameObject a8 = GameObject.Find("Music_haiqua");
-            a8.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "eggplant_ht3")
         {
@@ -149,8 +140,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("catim_x3");
 
-            GameObject a9 = GameObject.Find("Music_haiqua");
-            a9.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "eggplant_ht4")
         {
@@ -159,8 +149,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("catim_x4");
 
-            GameObject a10 = GameObject.Find("Music_haiqua");
-            a10.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         // Rose names start at 0, so cuong_hh_0 reports hoahong_x1, shifted by one.
         if (other.name == "cuong_hh_0")
@@ -170,8 +159,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("hoahong_x1");
 
-            GameObject a11 = GameObject.Find("Music_haiqua");
-            a11.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "cuong_hh_1")
         {
@@ -180,8 +168,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("hoahong_x2");
 
-            GameObject a12 = GameObject.Find("Music_haiqua");
-            a12.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "cuong_hh_2")
         {
@@ -190,8 +177,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("hoahong_x3");
 
-            GameObject a13 = GameObject.Find("Music_haiqua");
-            a13.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "cuong_hh_3")
         {
@@ -200,8 +186,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("hoahong_x4");
 
-            GameObject a14 = GameObject.Find("Music_haiqua");
-            a14.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "cuong_hd_1")
         {
@@ -210,8 +195,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("huongduong_x1");
 
-            GameObject a15 = GameObject.Find("Music_haiqua");
-            a15.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "cuong_hd_2")
         {
@@ -220,8 +204,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("huongduong_x2");
 
-            GameObject a16 = GameObject.Find("Music_haiqua");
-            a16.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "cuong_hd_3")
         {
@@ -230,8 +213,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("huongduong_x3");
 
-            GameObject a17 = GameObject.Find("Music_haiqua");
-            a17.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         // The bare names cuong1 to cuong3 count toward num_mattroi and report hoamt keys.
         if (other.name == "cuong1")
@@ -241,8 +223,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("hoamt_x1");
 
-            GameObject a18 = GameObject.Find("Music_haiqua");
-            a18.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "cuong2")
         {
@@ -251,8 +232,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("hoamt_x2");
 
-            GameObject a19 = GameObject.Find("Music_haiqua");
-            a19.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
         if (other.name == "cuong3")
         {
@@ -261,8 +241,7 @@ public class Giodo_controller : MonoBehaviour
             other.transform.localScale = new Vector3(0f, 0f, 0f);
             dc.NV_controller("hoamt_x3");
 
-            GameObject a20 = GameObject.Find("Music_haiqua");
-            a20.GetComponent<AudioSource>().Play();
+            GameObject.Find("Music_haiqua").GetComponent<AudioSource>().Play();
         }
 
     }

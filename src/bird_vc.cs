@@ -29,7 +29,7 @@ public class bird_vc : MonoBehaviour {
 		// Each bug branch has the same steps; only the NV_controller argument ("1" or "2",
 		// alternating) and the delay before the c-method differ.
 		if (other.name == "bugs1"){
-			GameObject D = GameObject.Find("Music_laydovat");D.GetComponent<AudioSource>().Play();
+			GameObject.Find("Music_laydovat").GetComponent<AudioSource>().Play();
 			// Deactivating the bug keeps it from triggering a second time.
 			other.gameObject.SetActive(false);
 			dc.NV_controller("1");
@@ -42,7 +42,7 @@ public class bird_vc : MonoBehaviour {
 			Invoke("c1",1f);
 		}
 		if (other.name == "bugs2"){
-			GameObject D = GameObject.Find("Music_laydovat");D.GetComponent<AudioSource>().Play();
+			GameObject.Find("Music_laydovat").GetComponent<AudioSource>().Play();
 			other.gameObject.SetActive(false);
 			dc.NV_controller("2");
 			GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_sau");Invoke("a2",0.2f);
@@ -50,7 +50,7 @@ public class bird_vc : MonoBehaviour {
 			Invoke("c2",1f);
 		}
 		if (other.name == "bugs3"){
-			GameObject D = GameObject.Find("Music_laydovat");D.GetComponent<AudioSource>().Play();
+			GameObject.Find("Music_laydovat").GetComponent<AudioSource>().Play();
 			other.gameObject.SetActive(false);
 			dc.NV_controller("1");
 			GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_sau");Invoke("a2",0.2f);
@@ -58,7 +58,7 @@ public class bird_vc : MonoBehaviour {
 			Invoke("c3",1f);
 		}
 		if (other.name == "bugs4"){
-			GameObject D = GameObject.Find("Music_laydovat");D.GetComponent<AudioSource>().Play();
+			GameObject.Find("Music_laydovat").GetComponent<AudioSource>().Play();
 			other.gameObject.SetActive(false);
 			dc.NV_controller("2");
 			GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_sau");Invoke("a2",0.2f);
@@ -66,7 +66,7 @@ public class bird_vc : MonoBehaviour {
 			Invoke("c4",1.5f);
 		}
 		if (other.name == "bugs5"){
-			GameObject D = GameObject.Find("Music_laydovat");D.GetComponent<AudioSource>().Play();
+			GameObject.Find("Music_laydovat").GetComponent<AudioSource>().Play();
 			other.gameObject.SetActive(false);
 			dc.NV_controller("1");
 			GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_sau");Invoke("a2",0.2f);
@@ -74,7 +74,7 @@ public class bird_vc : MonoBehaviour {
 			Invoke("c5",2f);
 		}
 		if (other.name == "bugs6"){
-			GameObject D = GameObject.Find("Music_laydovat");D.GetComponent<AudioSource>().Play();
+			GameObject.Find("Music_laydovat").GetComponent<AudioSource>().Play();
 			other.gameObject.SetActive(false);
 			dc.NV_controller("2");
 			GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_sau");Invoke("a2",0.2f);
@@ -82,7 +82,7 @@ public class bird_vc : MonoBehaviour {
 			Invoke("c6",2.5f);
 		}
 		if (other.name == "bugs7"){
-			GameObject D = GameObject.Find("Music_laydovat");D.GetComponent<AudioSource>().Play();
+			GameObject.Find("Music_laydovat").GetComponent<AudioSource>().Play();
 			other.gameObject.SetActive(false);
 			dc.NV_controller("1");
 			GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_sau");Invoke("a2",0.2f);
@@ -90,7 +90,7 @@ public class bird_vc : MonoBehaviour {
 			Invoke("c7",2.5f);
 		}
 		if (other.name == "bugs8"){
-			GameObject D = GameObject.Find("Music_laydovat");D.GetComponent<AudioSource>().Play();
+			GameObject.Find("Music_laydovat").GetComponent<AudioSource>().Play();
 			other.gameObject.SetActive(false);
 			dc.NV_controller("2");
 			GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_sau");Invoke("a2",0.2f);
@@ -98,7 +98,7 @@ public class bird_vc : MonoBehaviour {
 			Invoke("c8",2.5f);
 		}
 		if (other.name == "bugs9"){
-			GameObject D = GameObject.Find("Music_laydovat");D.GetComponent<AudioSource>().Play();
+			GameObject.Find("Music_laydovat").GetComponent<AudioSource>().Play();
 			other.gameObject.SetActive(false);
 			dc.NV_controller("1");
 			GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_sau");Invoke("a2",0.2f);
@@ -106,7 +106,7 @@ public class bird_vc : MonoBehaviour {
 			Invoke("c9",3f);
 		}
 		if (other.name == "bugs10"){
-			GameObject D = GameObject.Find("Music_laydovat");D.GetComponent<AudioSource>().Play();
+			GameObject.Find("Music_laydovat").GetComponent<AudioSource>().Play();
 			other.gameObject.SetActive(false);
 			dc.NV_controller("2");
 			GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_sau");Invoke("a2",0.2f);
@@ -114,7 +114,7 @@ public class bird_vc : MonoBehaviour {
 			Invoke("c10",3.5f);
 		}
 		if (other.name == "bugs11"){
-			GameObject D = GameObject.Find("Music_laydovat");D.GetComponent<AudioSource>().Play();
+			GameObject.Find("Music_laydovat").GetComponent<AudioSource>().Play();
 			other.gameObject.SetActive(false);
 			dc.NV_controller("1");
 			GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_sau");Invoke("a2",0.2f);
@@ -205,70 +205,70 @@ public class bird_vc : MonoBehaviour {
 		dc.collider_controller("bugs2");
 		GameObject dc_2 = GameObject.Find("Go_2").transform.FindChild("Target").gameObject;
 		SP.Player = dc_2.transform;
-		GameObject D = GameObject.Find("Music_batsau1");D.GetComponent<AudioSource>().Play();Invoke("b1",1f);
+		GameObject.Find("Music_batsau1").GetComponent<AudioSource>().Play();Invoke("b1",1f);
 	}
 	void a4(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs3");
 		GameObject dc_3 = GameObject.Find("Go_3").transform.FindChild("Target").gameObject;
 		SP.Player = dc_3.transform;
-		GameObject D = GameObject.Find("Music_batsau2");D.GetComponent<AudioSource>().Play();Invoke("b2",1f);
+		GameObject.Find("Music_batsau2").GetComponent<AudioSource>().Play();Invoke("b2",1f);
 	}
 	void a5(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs4");
 		GameObject dc_4 = GameObject.Find("Go_4").transform.FindChild("Target").gameObject;
 		SP.Player = dc_4.transform;
-		GameObject D = GameObject.Find("Music_batsau3");D.GetComponent<AudioSource>().Play();Invoke("b3",1.5f);
+		GameObject.Find("Music_batsau3").GetComponent<AudioSource>().Play();Invoke("b3",1.5f);
 	}
 	void a6(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs5");
 		GameObject dc_5 = GameObject.Find("Go_5").transform.FindChild("Target").gameObject;
 		SP.Player = dc_5.transform;
-		GameObject D = GameObject.Find("Music_batsau4");D.GetComponent<AudioSource>().Play();Invoke("b4",2f);
+		GameObject.Find("Music_batsau4").GetComponent<AudioSource>().Play();Invoke("b4",2f);
 	}
 	void a7(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs6");
 		GameObject dc_6 = GameObject.Find("Go_6").transform.FindChild("Target").gameObject;
 		SP.Player = dc_6.transform;
-		GameObject D = GameObject.Find("Music_batsau5");D.GetComponent<AudioSource>().Play();Invoke("b5",2f);
+		GameObject.Find("Music_batsau5").GetComponent<AudioSource>().Play();Invoke("b5",2f);
 	}
 	void a8(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs7");
 		GameObject dc_7 = GameObject.Find("Go_7").transform.FindChild("Target").gameObject;
 		SP.Player = dc_7.transform;
-		GameObject D = GameObject.Find("Music_batsau1");D.GetComponent<AudioSource>().Play();Invoke("b6",2.5f);
+		GameObject.Find("Music_batsau1").GetComponent<AudioSource>().Play();Invoke("b6",2.5f);
 	}
 	void a9(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs8");
 		GameObject dc_8 = GameObject.Find("Go_8").transform.FindChild("Target").gameObject;
 		SP.Player = dc_8.transform;
-		GameObject D = GameObject.Find("Music_batsau2");D.GetComponent<AudioSource>().Play();Invoke("b7",2.5f);
+		GameObject.Find("Music_batsau2").GetComponent<AudioSource>().Play();Invoke("b7",2.5f);
 	}
 	void a10(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs9");
 		GameObject dc_9 = GameObject.Find("Go_9").transform.FindChild("Target").gameObject;
 		SP.Player = dc_9.transform;
-		GameObject D = GameObject.Find("Music_batsau3");D.GetComponent<AudioSource>().Play();Invoke("b8",3f);
+		GameObject.Find("Music_batsau3").GetComponent<AudioSource>().Play();Invoke("b8",3f);
 	}
 	void a11(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs10");
 		GameObject dc_10 = GameObject.Find("Go_10").transform.FindChild("Target").gameObject;
 		SP.Player = dc_10.transform;
-		GameObject D = GameObject.Find("Music_batsau4");D.GetComponent<AudioSource>().Play();Invoke("b9",3.5f);
+		GameObject.Find("Music_batsau4").GetComponent<AudioSource>().Play();Invoke("b9",3.5f);
 	}
 	void a12(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs11");
 		GameObject dc_11 = GameObject.Find("Go_11").transform.FindChild("Target").gameObject;
 		SP.Player = dc_11.transform;
-		GameObject D = GameObject.Find("Music_batsau5");D.GetComponent<AudioSource>().Play();Invoke("b10",3.5f);
+		GameObject.Find("Music_batsau5").GetComponent<AudioSource>().Play();Invoke("b10",3.5f);
 	}
 	/// <summary>
 	/// Last step: the bird idles at "Back_complete"; the jar moves at 1 s and the rain cycle starts
@@ -435,13 +435,13 @@ public class bird_vc : MonoBehaviour {
 		sao6.gameObject.SetActive (false);
 	}
 	void raqua(){
-		GameObject M = GameObject.Find("Music_raqua");M.GetComponent<AudioSource>().Play();
+		GameObject.Find("Music_raqua").GetComponent<AudioSource>().Play();
 	}
 	void qualon1(){
-		GameObject M = GameObject.Find("Music_qualon1");M.GetComponent<AudioSource>().Play();
+		GameObject.Find("Music_qualon1").GetComponent<AudioSource>().Play();
 	}
 	void qualon2(){
-		GameObject M = GameObject.Find("Music_qualon2");M.GetComponent<AudioSource>().Play();
+		GameObject.Find("Music_qualon2").GetComponent<AudioSource>().Play();
 	}
 	void giodo(){
 		dc.note_controller ("note_corf");

@@ -17,8 +17,7 @@ public class click_btn : MonoBehaviour {
 	void OnMouseDown(){
 		if (this.name == "btn_play")
 		{
-			GameObject B = GameObject.Find("music_btn");
-			B.GetComponent<AudioSource>().Play();
+			GameObject.Find("music_btn").GetComponent<AudioSource>().Play();
 			GameObject _gameMusic=GameObject.FindGameObjectWithTag("BGM"); 
 			// Keeps the BGM-tagged music alive across the scene load so it carries on through the
 			// Select scene.
@@ -28,15 +27,13 @@ public class click_btn : MonoBehaviour {
 		}
 		if (this.name == "btn_go")
 		{
-			GameObject B = GameObject.Find("music_btn");
-			B.GetComponent<AudioSource>().Play();
+			GameObject.Find("music_btn").GetComponent<AudioSource>().Play();
 			Invoke("load_forest",1f);
 		}
 	}
 	public void btnReplay_Click()
 	{
-		GameObject B = GameObject.Find("music_btn");
-		B.GetComponent<AudioSource>().Play();
+		GameObject.Find("music_btn").GetComponent<AudioSource>().Play();
 		Invoke ("load_title",1f);
 	}
 	void load_select()

@@ -143,8 +143,7 @@ public class flower_controller_2 : MonoBehaviour {
 		GameObject f_14 = GameObject.Find("Hoamattroi").transform.FindChild ("anim_mt").gameObject;
 		f_14.GetComponent<Animator> ().Play ("anim_mt_naymam");
 
-		GameObject music_f_1 = GameObject.Find ("Music_caylon1");
-		music_f_1.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_caylon1").GetComponent<AudioSource> ().Play ();
 		Invoke ("sao_on", 3);
 		// The growth stages run in order: sprout, then grown after 6 s (l12), then final after
 		// another 5 s (l13).
@@ -165,8 +164,7 @@ public class flower_controller_2 : MonoBehaviour {
 		GameObject f_14 = GameObject.Find("Hoamattroi").transform.FindChild ("anim_mt").gameObject;
 		f_14.GetComponent<Animator> ().Play ("anim_mt");
 
-		GameObject music_f_1 = GameObject.Find ("Music_caylon2");
-		music_f_1.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_caylon2").GetComponent<AudioSource> ().Play ();
 		Invoke ("sao_on", 3);
 		Invoke ("l13", 5);
 	}
@@ -230,23 +228,19 @@ public class flower_controller_2 : MonoBehaviour {
 	}
 
 	void music1() {
-		GameObject music_f_1 = GameObject.Find ("Music_caylon3");
-		music_f_1.GetComponent<AudioSource>().Play();
+		GameObject.Find ("Music_caylon3").GetComponent<AudioSource>().Play();
 	}
 
 	void music2() {
-		GameObject music_f_1 = GameObject.Find ("Music_caylon3");
-		music_f_1.GetComponent<AudioSource>().Pause();
+		GameObject.Find ("Music_caylon3").GetComponent<AudioSource>().Pause();
 	}
 
 	void music3() {
-		GameObject music_f_1 = GameObject.Find ("Music_caylon3");
-		music_f_1.GetComponent<AudioSource>().Play();
+		GameObject.Find ("Music_caylon3").GetComponent<AudioSource>().Play();
 	}
 
 	void music4() {
-		GameObject music_f_1 = GameObject.Find ("Music_caylon3");
-		music_f_1.GetComponent<AudioSource>().Pause();
+		GameObject.Find ("Music_caylon3").GetComponent<AudioSource>().Pause();
 	}
 
 }

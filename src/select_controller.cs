@@ -45,8 +45,7 @@ public class select_controller : MonoBehaviour {
 			// Duration 0 makes the fade instant.
 			iTween.FadeTo (a.gameObject, 1f, 0f);
 			note_controller_false ();
-			GameObject object_3 = GameObject.Find ("Music_laydovat");
-			object_3.GetComponent<AudioSource>().Play();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource>().Play();
 			Invoke("a1",1f);
 		}
 
@@ -54,8 +53,7 @@ public class select_controller : MonoBehaviour {
 						other.gameObject.SetActive(false);
 				NV_controller ("corf_h");
 			note_controller_false();
-			GameObject object_3 = GameObject.Find ("Music_laydovat");
-			object_3.GetComponent<AudioSource>().Play();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource>().Play();
 			Invoke("a2",1f);
 				}
 
@@ -63,80 +61,70 @@ public class select_controller : MonoBehaviour {
 						other.gameObject.SetActive(false);
 				NV_controller ("shovel_h");
 			note_controller_false();
-			GameObject object_3 = GameObject.Find ("Music_laydovat");
-			object_3.GetComponent<AudioSource>().Play();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource>().Play();
 			Invoke("a3",1f);
 				}
 		if (other.name == "jar") {
 			other.gameObject.SetActive(false);
 			NV_controller ("jar_h");
 			note_controller_false();
-			GameObject object_3 = GameObject.Find ("Music_laydovat");
-			object_3.GetComponent<AudioSource>().Play();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource>().Play();
 			Invoke("a4",1f);
 		}
 		if (other.name == "gloves") {
 			other.gameObject.SetActive(false);
 			NV_controller ("gloves_h");
 			note_controller_false();
-			GameObject object_3 = GameObject.Find ("Music_laydovat");
-			object_3.GetComponent<AudioSource>().Play();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource>().Play();
 			Invoke("a5",1f);
 		}
 		if (other.name == "flower_seeds_1") {
 			other.gameObject.SetActive(false);
 			NV_controller ("flower_seeds_1_h");
 			note_controller_false();
-			GameObject object_3 = GameObject.Find ("Music_laydovat");
-			object_3.GetComponent<AudioSource>().Play();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource>().Play();
 			Invoke("a6",1f);
 		}
 		if (other.name == "flower_seeds_2") {
 			other.gameObject.SetActive(false);
 			NV_controller ("flower_seeds_2_h");
 			note_controller_false();
-			GameObject object_3 = GameObject.Find ("Music_laydovat");
-			object_3.GetComponent<AudioSource>().Play();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource>().Play();
 			Invoke("a7",1f);
 		}
 		if (other.name == "flower_seeds_3") {
 			other.gameObject.SetActive(false);
 			NV_controller ("flower_seeds_3_h");
 			note_controller_false();
-			GameObject object_3 = GameObject.Find ("Music_laydovat");
-			object_3.GetComponent<AudioSource>().Play();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource>().Play();
 			Invoke("a8",1f);
 		}
 		if (other.name == "watermelon_seeds") {
 			other.gameObject.SetActive(false);
 			NV_controller ("watermelon_seeds_h");
 			note_controller_false();
-			GameObject object_3 = GameObject.Find ("Music_laydovat");
-			object_3.GetComponent<AudioSource>().Play();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource>().Play();
 			Invoke("a9",1f);
 		}
 		if (other.name == "eggplant_seeds") {
 			other.gameObject.SetActive(false);
 			NV_controller ("eggplant_seeds_h");
 			note_controller_false();
-			GameObject object_3 = GameObject.Find ("Music_laydovat");
-			object_3.GetComponent<AudioSource>().Play();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource>().Play();
 			Invoke("a10",1f);
 		}
 		if (other.name == "tomato_seeds") {
 			other.gameObject.SetActive(false);
 			NV_controller ("tomato_seeds_h");
 			note_controller_false();
-			GameObject object_3 = GameObject.Find ("Music_laydovat");
-			object_3.GetComponent<AudioSource>().Play();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource>().Play();
 			Invoke("a11",1f);
 		}
 		if (other.name == "fertilizer_2") {
 			other.gameObject.SetActive(false);
 			NV_controller ("fertilizer_h");
 			note_controller_false();
-			GameObject object_3 = GameObject.Find ("Music_laydovat");
-			object_3.GetComponent<AudioSource>().Play();
+			GameObject.Find ("Music_laydovat").GetComponent<AudioSource>().Play();
 			// The last item starts the closing bird sequence instead of a next hint.
 			Invoke("chimkeu",0.5f);	
 				}
@@ -315,8 +303,7 @@ public class select_controller : MonoBehaviour {
 	}
 	void chimkeu()
 	{
-		GameObject object_3 = GameObject.Find ("Music_chimkeu");
-		object_3.GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("Music_chimkeu").GetComponent<AudioSource> ().Play ();
 		// The total delay before btn_go appears is 0.5 + 0.5 + 1 = 2 seconds after fertilizer.
 		Invoke("bird",0.5f);
 	}
@@ -333,8 +320,7 @@ public class select_controller : MonoBehaviour {
 	
 	void nhac()
 	{
-		GameObject object_5 = GameObject.Find ("Music_chimdapcanh");
-		object_5.GetComponent<AudioSource>().Pause();
+		GameObject.Find ("Music_chimdapcanh").GetComponent<AudioSource>().Pause();
 	}
 	void next_scennes()
 	{
