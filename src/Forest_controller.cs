@@ -311,40 +311,40 @@ public class Forest_controller : MonoBehaviour {
 	void a1()
 	{
 		// Relies on the co1/grass_1 hierarchy names; renaming either breaks this lookup.
-		var sideMenu1 = GameObject.Find ("co1").transform.FindChild("grass_1").gameObject;
-		iTween.MoveTo(sideMenu1.gameObject,iTween.Hash("position",new Vector3(-0.1f,-1.7f,0f),"time",0.5f,"easeType",iTween.EaseType.linear));		
-		iTween.RotateTo(sideMenu1.gameObject,new Vector3(0f,0f,40f),1.0f);
+		var grass = GameObject.Find ("co1").transform.FindChild("grass_1").gameObject;
+		iTween.MoveTo(grass.gameObject,iTween.Hash("position",new Vector3(-0.1f,-1.7f,0f),"time",0.5f,"easeType",iTween.EaseType.linear));		
+		iTween.RotateTo(grass.gameObject,new Vector3(0f,0f,40f),1.0f);
 		// b1 fades the whole clump once the 1 s rotation has finished.
 		Invoke("b1",1f);
 	}
 	void a2()
 	{
-		var sideMenu2 = GameObject.Find ("co2").transform.FindChild("grass_1").gameObject;
-		iTween.MoveTo(sideMenu2.gameObject,iTween.Hash("position",new Vector3(-3.15f,-1.1f,0f),"time",0.5f,"easeType",iTween.EaseType.linear));		
-		iTween.RotateTo(sideMenu2.gameObject,new Vector3(0f,0f,40f),1.0f);
+		var grass = GameObject.Find ("co2").transform.FindChild("grass_1").gameObject;
+		iTween.MoveTo(grass.gameObject,iTween.Hash("position",new Vector3(-3.15f,-1.1f,0f),"time",0.5f,"easeType",iTween.EaseType.linear));		
+		iTween.RotateTo(grass.gameObject,new Vector3(0f,0f,40f),1.0f);
 		Invoke("b2",1f);
 	}
 	void a3()
 	{
-		var sideMenu3 = GameObject.Find ("co3").transform.FindChild("grass_1").gameObject;
-		iTween.MoveTo(sideMenu3.gameObject,iTween.Hash("position",new Vector3(-2.5f,-3.2f,0f),"time",0.5f,"easeType",iTween.EaseType.linear));		
-		iTween.RotateTo(sideMenu3.gameObject,new Vector3(0f,0f,40f),1.0f);
+		var grass = GameObject.Find ("co3").transform.FindChild("grass_1").gameObject;
+		iTween.MoveTo(grass.gameObject,iTween.Hash("position",new Vector3(-2.5f,-3.2f,0f),"time",0.5f,"easeType",iTween.EaseType.linear));		
+		iTween.RotateTo(grass.gameObject,new Vector3(0f,0f,40f),1.0f);
 		Invoke("b3",1f);
 	}
 	void b1()
 	{
-		var sideMenu2 = GameObject.Find ("co1");
-		iTween.FadeTo(sideMenu2.gameObject,0f,1f);
+		var grass = GameObject.Find ("co1");
+		iTween.FadeTo(grass.gameObject,0f,1f);
 	}
 	void b2()
 	{
-		var sideMenu2 = GameObject.Find ("co2");
-		iTween.FadeTo(sideMenu2.gameObject,0f,1f);
+		var grass = GameObject.Find ("co2");
+		iTween.FadeTo(grass.gameObject,0f,1f);
 	}
 	void b3()
 	{
-		var sideMenu2 = GameObject.Find ("co3");
-		iTween.FadeTo(sideMenu2.gameObject,0f,1f);
+		var grass = GameObject.Find ("co3");
+		iTween.FadeTo(grass.gameObject,0f,1f);
 	}
 
 	void a4()

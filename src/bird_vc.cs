@@ -193,8 +193,7 @@ public class bird_vc : MonoBehaviour {
 	/// target changes.
 	/// </summary>
 	void a2(){
-		GameObject jar_h = GameObject.Find("Back").transform.FindChild("Target").gameObject;
-		SP.Player = jar_h.transform;
+		SP.Player = GameObject.Find("Back").transform.FindChild("Target");
 	}
 	/// <summary>
 	/// Enables the next bug's trigger before aiming the bird at it, so it can be caught as soon as
@@ -203,71 +202,61 @@ public class bird_vc : MonoBehaviour {
 	void a3(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs2");
-		GameObject dc_2 = GameObject.Find("Go_2").transform.FindChild("Target").gameObject;
-		SP.Player = dc_2.transform;
+		SP.Player = GameObject.Find("Go_2").transform.FindChild("Target");
 		GameObject.Find("Music_batsau1").GetComponent<AudioSource>().Play();Invoke("b1",1f);
 	}
 	void a4(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs3");
-		GameObject dc_3 = GameObject.Find("Go_3").transform.FindChild("Target").gameObject;
-		SP.Player = dc_3.transform;
+		SP.Player = GameObject.Find("Go_3").transform.FindChild("Target");
 		GameObject.Find("Music_batsau2").GetComponent<AudioSource>().Play();Invoke("b2",1f);
 	}
 	void a5(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs4");
-		GameObject dc_4 = GameObject.Find("Go_4").transform.FindChild("Target").gameObject;
-		SP.Player = dc_4.transform;
+		SP.Player = GameObject.Find("Go_4").transform.FindChild("Target");
 		GameObject.Find("Music_batsau3").GetComponent<AudioSource>().Play();Invoke("b3",1.5f);
 	}
 	void a6(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs5");
-		GameObject dc_5 = GameObject.Find("Go_5").transform.FindChild("Target").gameObject;
-		SP.Player = dc_5.transform;
+		SP.Player = GameObject.Find("Go_5").transform.FindChild("Target");
 		GameObject.Find("Music_batsau4").GetComponent<AudioSource>().Play();Invoke("b4",2f);
 	}
 	void a7(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs6");
-		GameObject dc_6 = GameObject.Find("Go_6").transform.FindChild("Target").gameObject;
-		SP.Player = dc_6.transform;
+		SP.Player = GameObject.Find("Go_6").transform.FindChild("Target");
 		GameObject.Find("Music_batsau5").GetComponent<AudioSource>().Play();Invoke("b5",2f);
 	}
 	void a8(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs7");
-		GameObject dc_7 = GameObject.Find("Go_7").transform.FindChild("Target").gameObject;
-		SP.Player = dc_7.transform;
+		SP.Player = GameObject.Find("Go_7").transform.FindChild("Target");
 		GameObject.Find("Music_batsau1").GetComponent<AudioSource>().Play();Invoke("b6",2.5f);
 	}
 	void a9(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs8");
-		GameObject dc_8 = GameObject.Find("Go_8").transform.FindChild("Target").gameObject;
-		SP.Player = dc_8.transform;
+		SP.Player = GameObject.Find("Go_8").transform.FindChild("Target");
 		GameObject.Find("Music_batsau2").GetComponent<AudioSource>().Play();Invoke("b7",2.5f);
 	}
 	void a10(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs9");
-		GameObject dc_9 = GameObject.Find("Go_9").transform.FindChild("Target").gameObject;
-		SP.Player = dc_9.transform;
+		SP.Player = GameObject.Find("Go_9").transform.FindChild("Target");
 		GameObject.Find("Music_batsau3").GetComponent<AudioSource>().Play();Invoke("b8",3f);
 	}
 	void a11(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs10");
-		GameObject dc_10 = GameObject.Find("Go_10").transform.FindChild("Target").gameObject;
-		SP.Player = dc_10.transform;
+		SP.Player = GameObject.Find("Go_10").transform.FindChild("Target");
 		GameObject.Find("Music_batsau4").GetComponent<AudioSource>().Play();Invoke("b9",3.5f);
 	}
 	void a12(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("chim_bay_1");
 		dc.collider_controller("bugs11");
-		GameObject dc_11 = GameObject.Find("Go_11").transform.FindChild("Target").gameObject;
-		SP.Player = dc_11.transform;
+		SP.Player = GameObject.Find("Go_11").transform.FindChild("Target");
 		GameObject.Find("Music_batsau5").GetComponent<AudioSource>().Play();Invoke("b10",3.5f);
 	}
 	/// <summary>
@@ -276,8 +265,7 @@ public class bird_vc : MonoBehaviour {
 	/// </summary>
 	void a13(){
 		GameObject H = GameObject.Find("bird_fly_batsau");H.GetComponent<Animator>().Play("Idle");
-		GameObject dc_c = GameObject.Find("Back_complete").transform.FindChild("Target").gameObject;
-		SP.Player = dc_c.transform;
+		SP.Player = GameObject.Find("Back_complete").transform.FindChild("Target");
 		Invoke("sau",1f);Invoke("mua",2f);
 	}
 	//////////////////BAT SAU
@@ -347,17 +335,17 @@ public class bird_vc : MonoBehaviour {
 	}
 	void sau(){
 		// "jar_h" is looked up as a child of "a" by name.
-		GameObject aase1 = GameObject.Find("a").transform.FindChild("jar_h").gameObject;
-		iTween.MoveTo(aase1.gameObject, new Vector3(2.64f,-0.47f,0), 1f);
+		GameObject jar_h = GameObject.Find("a").transform.FindChild("jar_h").gameObject;
+		iTween.MoveTo(jar_h.gameObject, new Vector3(2.64f,-0.47f,0), 1f);
 		dc.NV_controller_false("tau_om");
 		dc.NV_controller("tay");
 		dc.NV_controller("gloves_h2");
 	}
 	void mua(){
-		GameObject Mayp = GameObject.Find ("May");
+		GameObject May = GameObject.Find ("May");
 		// The cloud takes 2 s to reach position; mua_1 waits 2.5 s so rain begins only after it
 		// arrives.
-		iTween.MoveTo (Mayp.gameObject, iTween.Hash("position",new Vector3(4.0f,-1.0f,0f),"time",2f,"easeType", iTween.EaseType.linear));
+		iTween.MoveTo (May.gameObject, iTween.Hash("position",new Vector3(4.0f,-1.0f,0f),"time",2f,"easeType", iTween.EaseType.linear));
 		Invoke("mua_1",2.5f);
 	}
 	void mua_1(){
@@ -367,8 +355,8 @@ public class bird_vc : MonoBehaviour {
 	}
 	void mua_2(){
 		dc.NV_controller_false ("mua");
-		GameObject Mayp = GameObject.Find ("May");
-		iTween.MoveTo (Mayp.gameObject, iTween.Hash("position",new Vector3(0f,0f,0f),"time",1f,"easeType", iTween.EaseType.linear));
+		GameObject May = GameObject.Find ("May");
+		iTween.MoveTo (May.gameObject, iTween.Hash("position",new Vector3(0f,0f,0f),"time",1f,"easeType", iTween.EaseType.linear));
 		Invoke("complete",1f);
 	}
 	/// <summary>
@@ -378,8 +366,8 @@ public class bird_vc : MonoBehaviour {
 	void complete(){
 		GameObject Dua = GameObject.Find("Dua").transform.FindChild("anim_dh").gameObject;
 		Dua.GetComponent<Animator> ().Play ("anim_dua_2");
-		GameObject Cacua = GameObject.Find("Cachua").transform.FindChild("anim_cc").gameObject;
-		Cacua.GetComponent<Animator> ().Play ("anim_cc_2");
+		GameObject Cachua = GameObject.Find("Cachua").transform.FindChild("anim_cc").gameObject;
+		Cachua.GetComponent<Animator> ().Play ("anim_cc_2");
 		GameObject Catim = GameObject.Find("Catim").transform.FindChild("anim_ct").gameObject;
 		Catim.GetComponent<Animator> ().Play ("anim_ct_2");
 		GameObject Hoahong = GameObject.Find("Hoahong").transform.FindChild("anim_hh").gameObject;
